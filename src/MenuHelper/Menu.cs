@@ -1,6 +1,4 @@
-using CommonHMI.Framework.Common;
 using CommonHMI.Framework.Plugin;
-using CommonHMI.Framework.Setting;
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Metro;

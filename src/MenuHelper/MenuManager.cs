@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using dalveLix.CommonLibs;
-using CommonHMI.Framework.Common;
-using CommonHMI.Framework.Setting;
 using System.Xml.Serialization;
 using System.IO;
 
